@@ -9,14 +9,12 @@ using System.Timers;
 
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using DevExpress.XtraNavBar;
 using DevExpress.Skins;
 using DevExpress.LookAndFeel;
 
 using Quavitix.Controls;
 using Quavitix.Crawler;
 using Quavitix.Lib;
-using Quavitix.Proxy;
 
 using Ionic.Zip;
 
@@ -42,6 +40,7 @@ namespace ObneNex
         protected QuavitixProject currentProject;
         protected QuavitixConfig quavitixConfig;
         protected QuavitixVersion version;
+        protected QuavitixCrawler crawler;
 
         protected bool hasAdvancedExclude;
 
@@ -1274,6 +1273,7 @@ namespace ObneNex
         protected virtual void bStop_Click(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             this.bStop.Enabled = false;
+            this.crawler.Stop();
 
             this.Log("Stopping...please wait.", LogItem.LogLevel.Notice, LogItem.LogType.Status | LogItem.LogType.Message);
         }
@@ -1342,6 +1342,97 @@ namespace ObneNex
             this.bbiPasswordsAndForms.Enabled = this.blbPasswords.Enabled = true;
 
             this.gbProjectSettings.Enabled = true;
+        }
+
+        /// <summary>
+        /// Crawls the current project's site on a worker thread; an empty or malformed Root URL
+        /// is refused.
+        /// </summary>
+        protected virtual void bGo_Click(object sender, EventArgs e)
+        {
+            ReadUIValues();
+
+            if (!IsValidRootURL(currentProject.RootURL))
+            {
+                RaiseErrorBox("Please enter a valid Root URL, such as http://www.example.com/", "Invalid Root URL");
+                return;
+            }
+
+            WorkerStarted();
+
+            this.crawler = new QuavitixCrawler(this, currentProject);
+            System.Threading.Thread worker = new System.Threading.Thread(this.crawler.Run);
+            worker.IsBackground = true;
+            worker.Start();
+        }
+
+        protected static bool IsValidRootURL(string url)
+        {
+            Uri root;
+            return Uri.TryCreate(url, UriKind.Absolute, out root) && (root.Scheme == Uri.UriSchemeHttp || root.Scheme == Uri.UriSchemeHttps);
+        }
+
+        /// <summary>
+        /// Writes the crawl results to a file the user picks.
+        /// </summary>
+        protected virtual void bExport_Click(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            if (this.LogListView == null || this.LogListView.Items.Count == 0)
+            {
+                MessageBox.Show("There are no results to report yet. Crawl a site first.", "Generate Report", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+
+            SaveFileDialog sfdReport = new SaveFileDialog();
+            sfdReport.Filter = "Text Files (*.txt)|*.txt|All Files (*.*)|*.*";
+            sfdReport.FileName = currentProject.Name + " Report.txt";
+
+            if (sfdReport.ShowDialog(this) == DialogResult.OK)
+            {
+                using (StreamWriter writer = new StreamWriter(sfdReport.FileName))
+                {
+                    writer.WriteLine(version.ProductName() + " report: " + currentProject.Name + " (" + currentProject.RootURL + ")");
+
+                    foreach (ListViewItem item in this.LogListView.Items)
+                    {
+                        writer.WriteLine(item.Text + "\t" + item.SubItems[1].Text);
+                    }
+                }
+            }
+        }
+
+        protected virtual void bClear_Click(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            if (this.LogListView != null)
+            {
+                this.LogListView.Clear();
+            }
+
+            ResetTimer();
+            this.lStatus.Caption = string.Empty;
+        }
+
+        private void bManual_Click(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            Help.ShowHelp(this, HelpFile);
+        }
+
+        private void bHelp_Click(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            new About(version).ShowDialog(this);
+        }
+
+        /// <summary>
+        /// Edits the default settings that new projects start from.
+        /// </summary>
+        private void bEditMasterProject_Click(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            QuavitixProject master = GetNewProject();
+
+            if (new ProjectSettingsDialog(master, false).ShowDialog(this) == DialogResult.OK)
+            {
+                master.WriteProject(this.CommonAPPDir + PATH_SEPERATOR + PROJ_DEFAULT + this.ProjectExt, version);
+            }
         }
 
         #region Project Methods
@@ -1444,7 +1535,7 @@ namespace ObneNex
             // no need to change
             if (currentProject != null && currentProject.Name == (string)lbProjects.SelectedItem)
                 return false;
-            else
+            else if (currentProject != null)
             {
                 ReadUIValues();
 
@@ -1576,6 +1667,22 @@ namespace ObneNex
             return new NewProject(GetNewProject());
         }
 
+        /// <summary>
+        /// A new project with the default settings, if they were saved.
+        /// </summary>
+        protected virtual QuavitixProject GetNewProject()
+        {
+            QuavitixProject project = new QuavitixProject();
+            string defaults = this.CommonAPPDir + PATH_SEPERATOR + PROJ_DEFAULT + this.ProjectExt;
+
+            if (File.Exists(defaults))
+            {
+                project.ReadProject(defaults);
+            }
+
+            return project;
+        }
+
         protected bool ProjExists(string name)
         {
             name = name.ToLower();
@@ -1641,7 +1748,8 @@ namespace ObneNex
             if (this.Interactive && !CheckModifiedProject()) // user hit cancel
                 return;
 
-            Application.Exit();
+            this.Closing -= this.Form1_Closing;
+            this.BeginInvoke(new MethodInvoker(this.Close));
         }
 
         protected virtual void bPasswordPages_Click(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -1683,9 +1791,8 @@ namespace ObneNex
                     System.Windows.Forms.MessageBoxIcon.Question, MessageBoxDefaultButton.Button1))
                 {
                     ReadUIValues();
+                    bGo_Click(sender, e);
                 }
-
-                bGo_Click(sender, e);
             }
         }
 
@@ -2077,6 +2184,7 @@ namespace ObneNex
             quavitixConfig.WindowLocationY = this.Location.Y;
 
             quavitixConfig.WindowState = this.WindowState.ToString();
+            quavitixConfig.Save();
         }
 
         private static bool IsValidWindowLocation(Point coordinate, Size size)
@@ -2100,6 +2208,7 @@ namespace ObneNex
 
         private void QuavitixMainForm_FormClosed(object sender, FormClosedEventArgs e)
         {
+            SaveWindowInfo();
         }
 
         private void tbURL_TextChanged(object sender, EventArgs e)

@@ -9,7 +9,7 @@ namespace ObneNex.SchedulerEditor
     using System.IO;
     using Quavitix.Lib;
     using Quavitix.Controls;
-    using Lib.TaskScheduler;
+    using Quavitix.Lib.TaskScheduler;
     using System.Threading;
     using TaskScheduler = Quavitix.Lib.TaskScheduler;
 
