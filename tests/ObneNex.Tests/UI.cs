@@ -21,6 +21,7 @@ namespace ObneNex.Tests
     {
         protected readonly string home = Path.Combine(Path.GetTempPath(), "quavitix-tests-" + Guid.NewGuid().ToString("N"));
         protected readonly List<string> said = new List<string>();
+        private static ExceptionDispatchInfo failure;
 
         protected UI()
         {
@@ -98,7 +99,7 @@ namespace ObneNex.Tests
                     answered = top;
                     FieldInfo text = top.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     this.said.Add(text != null ? (string)text.GetValue(top) : string.Join(" ", All<Label>(top).Select(l => l.Text).Prepend(top.Text)));
-                    (queue.Count > 0 ? queue.Dequeue() : Reply(DialogResult.Cancel))(top);
+                    Guard(top, queue.Count > 0 ? queue.Dequeue() : Reply(DialogResult.Cancel));
                 }
             };
             timer.Start();
@@ -112,7 +113,42 @@ namespace ObneNex.Tests
                 timer.Stop();
             }
 
+            if (failure != null)
+            {
+                ExceptionDispatchInfo failed = failure;
+                failure = null;
+                failed.Throw();
+            }
+
             Assert.Empty(queue);
+        }
+
+        /// <summary>
+        /// Runs an answer; a failure in it closes the dialogs and fails the test once they are closed.
+        /// </summary>
+        protected static void Guard(Form form, Action<Form> answer)
+        {
+            try
+            {
+                answer(form);
+            }
+            catch (Exception ex)
+            {
+                failure = failure ?? ExceptionDispatchInfo.Capture(ex);
+
+                foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    open.DialogResult = DialogResult.Abort;
+                }
+            }
+        }
+
+        /// <summary>
+        /// An answer that runs once the dialog's own work has returned, so that what it opens can be answered.
+        /// </summary>
+        protected static Action<Form> Later(Action<Form> answer)
+        {
+            return form => form.BeginInvoke((Action)(() => Guard(form, answer)));
         }
 
         protected static Action<Form> Reply(DialogResult result)
@@ -158,7 +194,7 @@ namespace ObneNex.Tests
         protected static void Press(Form form, string button)
         {
             Button pressed = All<Button>(form).First(b => b.Text == button && b.Visible);
-            form.BeginInvoke((Action)pressed.PerformClick);
+            Later(dialog => pressed.PerformClick())(form);
         }
 
         protected static IEnumerable<T> All<T>(Control parent) where T : Control
