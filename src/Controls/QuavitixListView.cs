@@ -74,12 +74,18 @@ namespace Quavitix.Controls
         }
 
         /// <summary>
-        /// Removes the rows and keeps the columns.
+        /// Removes the rows and keeps the columns; a selection that goes raises SelectedIndexChanged.
         /// </summary>
         public new void Clear()
         {
+            bool selected = this.SelectedIndices.Count > 0;
             this.Items.Clear();
             this.UpdateNoItemText();
+
+            if (selected)
+            {
+                this.OnSelectedIndexChanged(System.EventArgs.Empty);
+            }
         }
 
         protected override void OnItemChecked(ItemCheckedEventArgs e)

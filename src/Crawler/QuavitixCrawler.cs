@@ -162,7 +162,8 @@ namespace Quavitix.Crawler
                 {
                     this.PagesCrawled++;
                     this.Log(string.Format("OK {0} {1}", (int)response.StatusCode, address), LogItem.LogLevel.Notice, LogItem.LogType.Message);
-                    this.Log(string.Format("{0}: {1}, {2} byte(s)", address, response.ContentType, response.ContentLength), LogItem.LogLevel.Debug, LogItem.LogType.Message);
+                    this.Log(address + ": " + response.ContentType + (response.ContentLength >= 0 ? ", " + response.ContentLength + " byte(s)" : string.Empty),
+                        LogItem.LogLevel.Debug, LogItem.LogType.Message);
 
                     if ((response.ContentType ?? string.Empty).StartsWith("text/html", StringComparison.OrdinalIgnoreCase) && this.IsSameSite(response.ResponseUri))
                     {

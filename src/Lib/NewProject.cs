@@ -25,7 +25,7 @@ namespace Quavitix.Lib
 
         protected override bool IsValid()
         {
-            if (!this.Require(this.tbName, "a project name"))
+            if (!this.RequireProjectName(this.tbName))
             {
                 return false;
             }

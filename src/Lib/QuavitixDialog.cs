@@ -6,7 +6,8 @@ using DevExpress.XtraEditors;
 namespace Quavitix.Lib
 {
     /// <summary>
-    /// A fixed dialog with OK and Cancel at the bottom right; OK closes it only when IsValid.
+    /// A fixed dialog with OK and Cancel at the bottom right, after its fields in the tab order;
+    /// OK closes it only when IsValid.
     /// </summary>
     public class QuavitixDialog : XtraForm
     {
@@ -24,10 +25,12 @@ namespace Quavitix.Lib
             this.StartPosition = FormStartPosition.CenterParent;
 
             this.bOK.Text = "OK";
+            this.bOK.TabIndex = 100;
             this.bOK.SetBounds(width - 168, height - 35, 75, 23);
             this.bOK.Click += new EventHandler(this.bOK_Click);
 
             this.bCancel.Text = "Cancel";
+            this.bCancel.TabIndex = 101;
             this.bCancel.SetBounds(width - 87, height - 35, 75, 23);
             this.bCancel.DialogResult = DialogResult.Cancel;
 
@@ -74,6 +77,19 @@ namespace Quavitix.Lib
             }
 
             return true;
+        }
+
+        /// <summary>
+        /// False, after saying so, when the box holds no project name or one that cannot be a file name.
+        /// </summary>
+        protected bool RequireProjectName(TextBox box)
+        {
+            if (box.Text.IndexOfAny("\\/:*?\"<>|".ToCharArray()) >= 0)
+            {
+                return this.Refuse("A project name cannot contain any of \\ / : * ? \" < > |");
+            }
+
+            return this.Require(box, "a project name");
         }
 
         /// <summary>

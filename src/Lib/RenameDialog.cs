@@ -25,7 +25,7 @@ namespace Quavitix.Lib
 
         protected override bool IsValid()
         {
-            return this.Require(this.tbNewName, "a project name");
+            return this.RequireProjectName(this.tbNewName);
         }
     }
 }

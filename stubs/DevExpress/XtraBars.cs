@@ -132,20 +132,23 @@ namespace DevExpress.XtraBars
 
         public BarItemLink Add(BarItem item)
         {
-            return this.Insert(this.links.Count, item);
+            return this.Add(item, false);
         }
 
         public BarItemLink Add(BarItem item, bool beginGroup)
         {
-            BarItemLink link = this.Add(item);
-            link.BeginGroup = beginGroup;
-            this.changed();
-            return link;
+            return this.Insert(this.links.Count, item, beginGroup);
         }
 
         public BarItemLink Insert(int index, BarItem item)
         {
+            return this.Insert(index, item, false);
+        }
+
+        private BarItemLink Insert(int index, BarItem item, bool beginGroup)
+        {
             BarItemLink link = item.CreateLink();
+            link.BeginGroup = beginGroup;
             item.Links.Add(link);
             this.links.Insert(index, link);
             this.changed();

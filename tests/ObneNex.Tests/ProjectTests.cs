@@ -76,8 +76,9 @@ namespace ObneNex.Tests
                 MainForm form = Start();
                 this.Answering(() => Click(form, "Settings", "Default Project Settings"), SetLogLevel(LogItem.LogLevel.Debug));
 
-                this.Answering(() => Click(form, "New"), Fill("OK", string.Empty), Reply(DialogResult.OK), Reply(DialogResult.Cancel));
+                this.Answering(() => Click(form, "New"), Fill("OK", string.Empty), Reply(DialogResult.OK), Fill("OK", "a/b"), Reply(DialogResult.OK), Reply(DialogResult.Cancel));
                 Assert.Equal("Please enter a project name.", this.said[2]);
+                Assert.StartsWith("A project name cannot contain", this.said[4]);
 
                 this.Answering(() => Click(form, "File", "New Project"), Fill("OK", "default"), Reply(DialogResult.OK));
                 Assert.StartsWith("A project with this name already exists.", this.said.Last());
