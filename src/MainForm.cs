@@ -12,7 +12,7 @@ namespace ObneNex
     /// The program's main window: its data folder, results list, help, settings and scheduler.
     /// Given a project name it is a scheduled run: it crawls that project, logs the outcome and exits.
     /// </summary>
-    public class MainForm : QuavitixMainForm
+    public class MainForm : QuavitixMainForm, IMessageFilter
     {
         private readonly QuavitixListView lvResults = new QuavitixListView();
         private readonly string scheduledProject;
@@ -33,6 +33,22 @@ namespace ObneNex
             this.lvResults.BringToFront();
 
             this.LoadProjects();
+            Application.AddMessageFilter(this);
+        }
+
+        /// <summary>
+        /// Mono turns no F1 into WM_HELP: F1 in any window of the program asks the main window for
+        /// help, as WM_HELP does on Windows.
+        /// </summary>
+        public bool PreFilterMessage(ref Message m)
+        {
+            if (m.Msg == 0x100 && (Keys)m.WParam.ToInt32() == Keys.F1)
+            {
+                this.OnHelpRequested(new HelpEventArgs(Control.MousePosition));
+                return true;
+            }
+
+            return false;
         }
 
         protected override QuavitixListView LogListView

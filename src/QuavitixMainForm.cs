@@ -2243,7 +2243,7 @@ namespace ObneNex
                 windowName = System.Text.RegularExpressions.Regex.Replace(windowName, "[^A-Za-z0-9]", string.Empty) + ".htm";
                 Console.WriteLine(windowName);
 
-                Help.ShowHelp(Form.ActiveForm, HelpFile, HelpNavigator.Topic, windowName);
+                Help.ShowHelp(Form.ActiveForm, HelpFile, windowName);
             }
         }
 
