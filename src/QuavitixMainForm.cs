@@ -2342,7 +2342,7 @@ namespace ObneNex
             }
 
             TimeSpan duration = System.DateTime.Now.Subtract(workerStartTime);
-            this.bsiTimer.Caption = string.Format("{0}:{1}:{2}", duration.TotalHours.ToString("0"), duration.Minutes.ToString("00"), duration.Seconds.ToString("00"));
+            this.bsiTimer.Caption = string.Format("{0}:{1}:{2}", Math.Floor(duration.TotalHours).ToString("0"), duration.Minutes.ToString("00"), duration.Seconds.ToString("00"));
 
         }
 

@@ -18,6 +18,7 @@ namespace Quavitix.Lib
             this.AddLabel("Pages and folders to skip, one a line: a full URL, or a path such as /private/", 12, 12, 436);
 
             this.tbURLs.Multiline = true;
+            this.tbURLs.AcceptsReturn = true;
             this.tbURLs.ScrollBars = ScrollBars.Vertical;
             this.tbURLs.SetBounds(12, 36, 436, 215);
             this.tbURLs.Text = string.Join(Environment.NewLine, project.ExcludedURLs);

@@ -176,12 +176,12 @@ namespace Quavitix.Lib.TaskScheduler
         {
             get
             {
-                if (!this.enabled)
+                if (this.IsRunning())
                 {
-                    return TaskState.Disabled;
+                    return TaskState.Running;
                 }
 
-                return this.IsRunning() ? TaskState.Running : TaskState.Ready;
+                return this.enabled ? TaskState.Ready : TaskState.Disabled;
             }
         }
 

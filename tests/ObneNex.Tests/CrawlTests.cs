@@ -67,6 +67,10 @@ namespace ObneNex.Tests
                 WaitFor(() => Item(form, "Go").Enabled);
                 Assert.StartsWith("Crawl stopped:", Results(form).Last());
                 Assert.True(Results(form).Length < 10);
+
+                typeof(QuavitixMainForm).GetField("workerStartTime", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, DateTime.Now.AddMinutes(-40));
+                typeof(QuavitixMainForm).GetMethod("tDuration_Elapsed", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, null });
+                Assert.True(Item(form, "0:40:00").Visible);
             });
         }
 

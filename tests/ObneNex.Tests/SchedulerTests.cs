@@ -11,12 +11,12 @@ namespace ObneNex.Tests
 {
     public class SchedulerTests : UI
     {
-        private void WriteTask(string name, string command, bool enabled)
+        private void WriteTask(string name, string command, bool enabled, int processId = 0)
         {
             File.WriteAllText(Path.Combine(this.home, "tasks", name + ".xml"),
                 "<Task><RegistrationInfo><Description>" + name + " crawl</Description></RegistrationInfo><Settings><Enabled>"
                 + (enabled ? "true" : "false") + "</Enabled></Settings><Actions><Exec><Command>" + command
-                + "</Command><Arguments>\"Default\"</Arguments></Exec></Actions></Task>");
+                + "</Command><Arguments>\"Default\"</Arguments></Exec></Actions><ProcessId>" + processId + "</ProcessId></Task>");
         }
 
         private static ListView Tasks(Form viewer)
@@ -57,6 +57,7 @@ namespace ObneNex.Tests
                 this.WriteTask("Nightly", Application.ExecutablePath, true);
                 this.WriteTask("Paused", Application.ExecutablePath, false);
                 this.WriteTask("Other", "/usr/bin/true", true);
+                this.WriteTask("Busy", Application.ExecutablePath, false, System.Diagnostics.Process.GetCurrentProcess().Id);
 
                 this.InScheduler(viewer =>
                 {
@@ -70,7 +71,11 @@ namespace ObneNex.Tests
                     Assert.True(Item(viewer, "Edit").Enabled && Item(viewer, "Delete").Enabled && !Item(viewer, "Run Now").Enabled);
                     Select(viewer, "Nightly");
                     Assert.True(Item(viewer, "Run Now").Enabled);
+                    Select(viewer, "Busy");
+                    Assert.Equal("Running", Row(viewer, "Busy")[4]);
+                    Assert.False(Item(viewer, "Edit").Enabled || Item(viewer, "Delete").Enabled || Item(viewer, "Run Now").Enabled);
 
+                    File.Delete(Path.Combine(this.home, "tasks", "Busy.xml"));
                     File.Delete(Path.Combine(this.home, "tasks", "Nightly.xml"));
                     File.Delete(Path.Combine(this.home, "tasks", "Paused.xml"));
                     Click(viewer, "Refresh");
