@@ -91,7 +91,7 @@ namespace Quavitix.Crawler
         /// <summary>
         /// True for an address on the Root URL's site: the same scheme, host and port.
         /// </summary>
-        public bool IsSameSite(Uri address)
+        private bool IsSameSite(Uri address)
         {
             return Uri.Compare(address, this.root, UriComponents.SchemeAndServer, UriFormat.Unescaped, StringComparison.OrdinalIgnoreCase) == 0;
         }
@@ -99,7 +99,7 @@ namespace Quavitix.Crawler
         /// <summary>
         /// True when an excluded URL starts the address, or an excluded path starts its path.
         /// </summary>
-        public bool IsExcluded(Uri address)
+        private bool IsExcluded(Uri address)
         {
             foreach (string excluded in this.project.ExcludedURLs)
             {
@@ -120,7 +120,7 @@ namespace Quavitix.Crawler
         /// <summary>
         /// The user name and password of the longest password URL that starts the address.
         /// </summary>
-        public NetworkCredential GetCredentials(Uri address)
+        private NetworkCredential GetCredentials(Uri address)
         {
             PasswordPage best = null;
 

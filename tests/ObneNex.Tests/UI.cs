@@ -175,7 +175,7 @@ namespace ObneNex.Tests
         }
 
         /// <summary>
-        /// Presses the button once the answer has returned, so that what it opens can be answered.
+        /// Types the path into the open or save file dialog and presses its Open or Save button.
         /// </summary>
         protected static Action<Form> ChooseFile(string path)
         {
