@@ -1888,7 +1888,7 @@ namespace ObneNex
                         trialLimitWarning.ShowDialog();
                         break;
                     }
-                    else if (Path.GetExtension(file).Equals(".proj"))
+                    else if (Path.GetExtension(file).Equals(".proj", StringComparison.OrdinalIgnoreCase))
                     {
                         proj.ReadProject(file);
 
@@ -1897,7 +1897,7 @@ namespace ObneNex
                         if (fileName.IndexOf(ProjectExportSuffix) != -1)
                             fileName = fileName.Remove(fileName.IndexOf(ProjectExportSuffix), ProjectExportSuffix.Length);
 
-                        destFile = Path.Combine(ProjectDir, fileName);
+                        destFile = Path.Combine(ProjectDir, Path.ChangeExtension(fileName, ProjectExt));
 
                         if (!File.Exists(destFile) || overwrite)
                         {
@@ -1914,10 +1914,11 @@ namespace ObneNex
                         string rawProjFile = "";
 
                         File.Copy(file, tempFile, true);
+                        Ionic.Zip.ZipFile zip = null;
 
                         try
                         {
-                            Ionic.Zip.ZipFile zip = new Ionic.Zip.ZipFile(tempFile);
+                            zip = new Ionic.Zip.ZipFile(tempFile);
 
                             foreach (Ionic.Zip.ZipEntry ein in zip)
                             {
@@ -1929,13 +1930,13 @@ namespace ObneNex
                                 }
                             }
 
+                            if (rawProjFile.Length == 0)
+                                throw new Ionic.Zip.ZipException("The archive holds no project file.");
+
                             destFile = Path.Combine(ProjectDir, projName + ProjectExt);
 
                             MoveFile(Path.Combine(Path.GetTempPath(), rawProjFile), destFile, overwrite);
                             this.ExtractImportFiles(zip, projName, Path.GetFileNameWithoutExtension(rawProjFile), overwrite);
-
-                            zip.Dispose();
-                            File.Delete(tempFile);
 
                             if (!lbProjects.Items.Contains(projName))
                             {
@@ -1948,6 +1949,12 @@ namespace ObneNex
                         {
                             MessageBox.Show("The following project file could not be opened: \n" + projName, "Import Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             count = false;
+                        }
+                        finally
+                        {
+                            if (zip != null)
+                                zip.Dispose();
+                            File.Delete(tempFile);
                         }
                     }
 
@@ -2074,7 +2081,7 @@ namespace ObneNex
                 {
                     uniqueFile = Path.Combine(Path.GetTempPath(), project + ".zip");
 
-                    if (!File.Exists(uniqueFile) || overwrite)
+                    if (!File.Exists(Path.Combine(exportDialog.ExportFolder, project + this.ProjectExtNew)) || overwrite)
                     {
                         File.Delete(uniqueFile);
 

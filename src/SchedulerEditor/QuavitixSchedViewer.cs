@@ -54,9 +54,9 @@ namespace ObneNex.SchedulerEditor
                 if (t != null)
                 {
                     // Only tasks whose first action launches this executable are listed; the path
-                    // test ignores case, as Windows paths do. The cast assumes that first action
-                    // is an ExecAction.
-                    if (String.Compare(((ExecAction)t.Definition.Actions[0]).Path, Application.ExecutablePath, true) == 0)
+                    // test ignores case, as Windows paths do. A task with no actions, or whose
+                    // first action is not an ExecAction, is passed over.
+                    if (t.Definition.Actions.Count > 0 && t.Definition.Actions[0] is ExecAction && String.Compare(((ExecAction)t.Definition.Actions[0]).Path, Application.ExecutablePath, true) == 0)
                     {
                         this.ilvTasks.Add(t);
                     }

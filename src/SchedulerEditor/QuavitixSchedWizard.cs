@@ -28,7 +28,7 @@ namespace ObneNex.SchedulerEditor
         {
             this.task = task;
             this.Text = "Scheduled Task: " + task.Name;
-            this.cbProject.SelectedItem = task.Definition.Actions[0].Arguments.Trim().Trim('"');
+            this.cbProject.SelectedItem = ((ExecAction)task.Definition.Actions[0]).Arguments.Trim().Trim('"');
             this.tbComment.Text = task.Definition.RegistrationInfo.Description;
         }
 
@@ -39,7 +39,7 @@ namespace ObneNex.SchedulerEditor
                 return this.Refuse("Please choose the project that the task crawls.");
             }
 
-            this.task.Definition.Actions[0].Arguments = "\"" + this.cbProject.SelectedItem + "\"";
+            ((ExecAction)this.task.Definition.Actions[0]).Arguments = "\"" + this.cbProject.SelectedItem + "\"";
             this.task.Definition.RegistrationInfo.Description = this.tbComment.Text.Trim();
             new TaskService().RootFolder.RegisterTaskDefinition(this.task.Name, this.task.Definition);
 

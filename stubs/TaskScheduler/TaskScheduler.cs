@@ -7,6 +7,7 @@
 //     <Triggers><TimeTrigger><StartBoundary>2026-12-14T02:00:00</StartBoundary></TimeTrigger></Triggers>
 //     <Actions><Exec><Command>/path/ObneNex.exe</Command><Arguments>"Default"</Arguments></Exec></Actions>
 //   </Task>
+// The actions keep their order; an action other than Exec (such as SendEmail) is of another kind.
 // Run starts the action's program (a .exe through mono off Windows) and keeps the run time, the
 // process while it lives (State Running) and its exit code (the last result) in the same file.
 // No timer fires tasks: the next run time is only shown.
@@ -27,7 +28,18 @@ namespace Quavitix.Lib.TaskScheduler
         Running
     }
 
-    public class ExecAction
+    /// <summary>
+    /// An action of a task; only an ExecAction starts a program.
+    /// </summary>
+    public class Action
+    {
+        /// <summary>
+        /// The action as the task file holds it, written back unchanged.
+        /// </summary>
+        internal XElement Element { get; set; }
+    }
+
+    public class ExecAction : Action
     {
         public string Path { get; set; }
 
@@ -41,10 +53,10 @@ namespace Quavitix.Lib.TaskScheduler
 
     public class TaskDefinition
     {
-        private readonly List<ExecAction> actions = new List<ExecAction>();
+        private readonly List<Action> actions = new List<Action>();
         private readonly RegistrationInfo registrationInfo = new RegistrationInfo();
 
-        public List<ExecAction> Actions
+        public List<Action> Actions
         {
             get { return this.actions; }
         }
@@ -112,8 +124,8 @@ namespace Quavitix.Lib.TaskScheduler
         {
             Task task = new Task(this.FileOf(name));
             task.Definition.RegistrationInfo.Description = definition.RegistrationInfo.Description;
-            task.Definition.Actions[0].Path = definition.Actions[0].Path;
-            task.Definition.Actions[0].Arguments = definition.Actions[0].Arguments;
+            ((ExecAction)task.Definition.Actions[0]).Path = ((ExecAction)definition.Actions[0]).Path;
+            ((ExecAction)task.Definition.Actions[0]).Arguments = ((ExecAction)definition.Actions[0]).Arguments;
             task.Save();
         }
 
@@ -135,9 +147,12 @@ namespace Quavitix.Lib.TaskScheduler
         {
             this.file = file;
             XElement root = XDocument.Load(file).Root;
-            XElement exec = Child(root, "Actions", "Exec");
 
-            this.definition.Actions.Add(new ExecAction { Path = Text(exec, "Command"), Arguments = Text(exec, "Arguments") });
+            foreach (XElement action in root.Elements("Actions").Elements())
+            {
+                this.definition.Actions.Add(action.Name == "Exec" ? new ExecAction { Path = Text(action, "Command"), Arguments = Text(action, "Arguments") } : new Action { Element = action });
+            }
+
             this.definition.RegistrationInfo.Description = Text(Child(root, "RegistrationInfo"), "Description");
             this.enabled = Text(Child(root, "Settings"), "Enabled") != "false";
             this.NextRunTime = Time(Text(Child(root, "Triggers", "TimeTrigger"), "StartBoundary"));
@@ -206,7 +221,7 @@ namespace Quavitix.Lib.TaskScheduler
         /// </summary>
         public void Run(string[] parameters)
         {
-            ExecAction action = this.definition.Actions[0];
+            ExecAction action = (ExecAction)this.definition.Actions[0];
             ProcessStartInfo start = new ProcessStartInfo(action.Path, action.Arguments);
 
             if (Environment.OSVersion.Platform == PlatformID.Unix && action.Path.EndsWith(".exe", StringComparison.OrdinalIgnoreCase))
@@ -250,11 +265,18 @@ namespace Quavitix.Lib.TaskScheduler
 
         internal void Save()
         {
-            ExecAction action = this.definition.Actions[0];
+            XElement actions = new XElement("Actions");
+
+            foreach (Action action in this.definition.Actions)
+            {
+                ExecAction exec = action as ExecAction;
+                actions.Add(exec == null ? action.Element : new XElement("Exec", new XElement("Command", exec.Path), new XElement("Arguments", exec.Arguments)));
+            }
+
             XElement root = new XElement("Task",
                 new XElement("RegistrationInfo", new XElement("Description", this.definition.RegistrationInfo.Description)),
                 new XElement("Settings", new XElement("Enabled", this.enabled ? "true" : "false")),
-                new XElement("Actions", new XElement("Exec", new XElement("Command", action.Path), new XElement("Arguments", action.Arguments))),
+                actions,
                 new XElement("LastTaskResult", this.LastTaskResult),
                 new XElement("ProcessId", this.processId));
 

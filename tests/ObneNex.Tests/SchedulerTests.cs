@@ -58,6 +58,8 @@ namespace ObneNex.Tests
                 this.WriteTask("Paused", Application.ExecutablePath, false);
                 this.WriteTask("Other", "/usr/bin/true", true);
                 this.WriteTask("Busy", Application.ExecutablePath, false, System.Diagnostics.Process.GetCurrentProcess().Id);
+                File.WriteAllText(Path.Combine(this.home, "tasks", "Empty.xml"), "<Task />");
+                File.WriteAllText(Path.Combine(this.home, "tasks", "Mail.xml"), "<Task><Actions><SendEmail /><Exec><Command>" + Application.ExecutablePath + "</Command></Exec></Actions></Task>");
 
                 this.InScheduler(viewer =>
                 {
@@ -65,6 +67,7 @@ namespace ObneNex.Tests
                     Assert.Equal(new[] { "Nightly", "Nightly crawl", "Never", "Never", "Ready", "0x0" }, Row(viewer, "Nightly"));
                     Assert.Equal("Disabled", Row(viewer, "Paused")[4]);
                     Assert.Null(Row(viewer, "Other"));
+                    Assert.Null(Row(viewer, "Empty") ?? Row(viewer, "Mail"));
                     Assert.False(Item(viewer, "Edit").Enabled);
 
                     Select(viewer, "Paused");
