@@ -834,7 +834,7 @@ namespace ObneNex
             this.barButtonItem8.Caption = "About";
             this.barButtonItem8.Id = 19;
             this.barButtonItem8.Name = "barButtonItem8";
-            this.barButtonItem8.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bHelp_Click);
+            this.barButtonItem8.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bAbout_Click);
             // 
             // cbbiBuyNow
             // 
@@ -1162,7 +1162,7 @@ namespace ObneNex
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Quavitix InSite";
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.QuavitixMainForm_FormClosed);
-            this.Closing += new System.ComponentModel.CancelEventHandler(this.Form1_Closing);
+            this.Closing += new System.ComponentModel.CancelEventHandler(this.QuavitixMainForm_Closing);
             this.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.QuavitixMainForm_HelpRequested);
             this.cmProjectMenu.ResumeLayout(false);
             this.panel2.ResumeLayout(false);
@@ -1417,7 +1417,7 @@ namespace ObneNex
             Help.ShowHelp(this, HelpFile);
         }
 
-        private void bHelp_Click(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void bAbout_Click(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             new About(version).ShowDialog(this);
         }
@@ -1748,7 +1748,7 @@ namespace ObneNex
             if (this.Interactive && !CheckModifiedProject()) // user hit cancel
                 return;
 
-            this.Closing -= this.Form1_Closing;
+            this.Closing -= this.QuavitixMainForm_Closing;
             this.BeginInvoke(new MethodInvoker(this.Close));
         }
 
@@ -1776,7 +1776,7 @@ namespace ObneNex
             currentProject.RootURL = this.tbURL.Text.Trim();
         }
 
-        private void Form1_Closing(object sender, System.ComponentModel.CancelEventArgs e)
+        private void QuavitixMainForm_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
             e.Cancel = true;
             Quit_Click(sender, new DevExpress.XtraBars.ItemClickEventArgs(null, null));
