@@ -326,8 +326,8 @@ namespace ObneNex
             this.bsiSkin = new DevExpress.XtraBars.BarSubItem();
             this.bciThemeWindowFrame = new DevExpress.XtraBars.BarCheckItem();
             this.miHelpMenu = new DevExpress.XtraBars.BarSubItem();
-            this.barButtonItem7 = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem8 = new DevExpress.XtraBars.BarButtonItem();
+            this.bbiUserManual = new DevExpress.XtraBars.BarButtonItem();
+            this.bbiAbout = new DevExpress.XtraBars.BarButtonItem();
             this.cbbiBuyNow = new DevExpress.XtraBars.BarButtonItem();
             this.bbiCheckForUpdates = new DevExpress.XtraBars.BarButtonItem();
             this.bar1 = new DevExpress.XtraBars.Bar();
@@ -603,8 +603,8 @@ namespace ObneNex
             this.bbiAdvancedProjectSettings,
             this.cbbiDefaultProjectSettings,
             this.cbbiScheduler,
-            this.barButtonItem7,
-            this.barButtonItem8,
+            this.bbiUserManual,
+            this.bbiAbout,
             this.msiNewProject,
             this.msiSaveProject,
             this.msiSaveProjectAs,
@@ -815,26 +815,26 @@ namespace ObneNex
             this.miHelpMenu.Caption = "Help";
             this.miHelpMenu.Id = 3;
             this.miHelpMenu.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
-            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem7),
-            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem8),
+            new DevExpress.XtraBars.LinkPersistInfo(this.bbiUserManual),
+            new DevExpress.XtraBars.LinkPersistInfo(this.bbiAbout),
             new DevExpress.XtraBars.LinkPersistInfo(this.cbbiBuyNow),
             new DevExpress.XtraBars.LinkPersistInfo(this.bbiCheckForUpdates, true)});
             this.miHelpMenu.Name = "miHelpMenu";
             // 
-            // barButtonItem7
+            // bbiUserManual
             // 
-            this.barButtonItem7.Caption = "User Manual";
-            this.barButtonItem7.Glyph = ((System.Drawing.Image)(resources.GetObject("barButtonItem7.Glyph")));
-            this.barButtonItem7.Id = 18;
-            this.barButtonItem7.Name = "barButtonItem7";
-            this.barButtonItem7.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bManual_Click);
+            this.bbiUserManual.Caption = "User Manual";
+            this.bbiUserManual.Glyph = ((System.Drawing.Image)(resources.GetObject("bbiUserManual.Glyph")));
+            this.bbiUserManual.Id = 18;
+            this.bbiUserManual.Name = "bbiUserManual";
+            this.bbiUserManual.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bManual_Click);
             // 
-            // barButtonItem8
+            // bbiAbout
             // 
-            this.barButtonItem8.Caption = "About";
-            this.barButtonItem8.Id = 19;
-            this.barButtonItem8.Name = "barButtonItem8";
-            this.barButtonItem8.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bAbout_Click);
+            this.bbiAbout.Caption = "About";
+            this.bbiAbout.Id = 19;
+            this.bbiAbout.Name = "bbiAbout";
+            this.bbiAbout.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bAbout_Click);
             // 
             // cbbiBuyNow
             // 
@@ -1235,8 +1235,8 @@ namespace ObneNex
         private DevExpress.XtraBars.BarButtonItem bbiAdvancedProjectSettings;
         private DevExpress.XtraBars.BarButtonItem cbbiDefaultProjectSettings;
         private DevExpress.XtraBars.BarButtonItem cbbiScheduler;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem7;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem8;
+        private DevExpress.XtraBars.BarButtonItem bbiUserManual;
+        private DevExpress.XtraBars.BarButtonItem bbiAbout;
         private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit2;
         protected DevExpress.XtraBars.BarLargeButtonItem bGo;
         protected DevExpress.XtraBars.BarLargeButtonItem bStop;
