@@ -246,11 +246,10 @@ namespace ObneNex
 
         #region Designer Generated Code
 
-        protected
-            /// <summary>
-            /// Clean up any resources being used.
-            /// </summary>
-        override void Dispose(bool disposing)
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        protected override void Dispose(bool disposing)
         { 
             if (disposing && (components != null))
             {
