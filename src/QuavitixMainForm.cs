@@ -1919,12 +1919,12 @@ namespace ObneNex
                         {
                             zip = new Ionic.Zip.ZipFile(tempFile);
 
-                            foreach (Ionic.Zip.ZipEntry ein in zip)
+                            foreach (Ionic.Zip.ZipEntry entry in zip)
                             {
-                                if (Path.GetExtension(ein.FileName).Equals(ProjectExt))
+                                if (Path.GetExtension(entry.FileName).Equals(ProjectExt))
                                 {
-                                    rawProjFile = ein.FileName;
-                                    ein.Extract(Path.GetTempPath(), ExtractExistingFileAction.OverwriteSilently);
+                                    rawProjFile = entry.FileName;
+                                    entry.Extract(Path.GetTempPath(), ExtractExistingFileAction.OverwriteSilently);
                                     break;
                                 }
                             }
@@ -2046,9 +2046,7 @@ namespace ObneNex
         {
             string[] projsForExport = new string[lbProjects.Items.Count];
 
-            int i;
-
-            for (i = 0; i < projsForExport.Length; i++)
+            for (int i = 0; i < projsForExport.Length; i++)
             {
                 projsForExport[i] = (string)lbProjects.Items[i];
             }

@@ -152,8 +152,7 @@ namespace ObneNex.SchedulerEditor
 
         private void blbViewLog_ItemClick(object sender, ItemClickEventArgs e)
         {
-            QuavitixSchedLogViewer lv = new QuavitixSchedLogViewer(this.commonAppDir);
-            lv.ShowDialog();
+            new QuavitixSchedLogViewer(this.commonAppDir).ShowDialog();
         }
 
         private void blbEditTask_ItemClick(object sender, ItemClickEventArgs e)
